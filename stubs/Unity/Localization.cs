@@ -1,4 +1,4 @@
-// Stand-in for Unity's Localization package, not the package itself: only the members that StPersistentSettings calls, set by the host.
+// Stand-in for Unity's Localization package: only the members StPersistentSettings calls; the host sets the values.
 using System.Collections.Generic;
 
 namespace UnityEngine.Localization

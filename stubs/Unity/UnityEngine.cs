@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine, not Unity itself: only the members that StPersistentSettings calls, set by the host.
+// Stand-in for the Unity engine: only the members StPersistentSettings calls; the host sets the values.
 using System;
 
 namespace UnityEngine
