@@ -22,7 +22,7 @@ namespace Core.Settings
             var cutouts = "";
             foreach (var cutout in Screen.cutouts)
             {
-                cutouts += $"{cutout.ToString()}\n";
+                cutouts += $"{cutout}\n";
             }
 
             message += $"\tCutouts ({Screen.cutouts.Length}): {cutouts}\n";
